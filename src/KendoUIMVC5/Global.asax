@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="KendoUIMVC5.MvcApplication" Language="C#" %>
